@@ -74,6 +74,9 @@ namespace Privifen.Vanguard.CustomGetSet
             playMessageTabUserControl.Initialize(channels, signsListView);
             drumStatusUserControl.Initialize(channels, signsListView);
             pollingUserControl.Initialize(channels, signsListView);
+
+            // Status polling of the selected signs starts once the form has loaded.
+            pollTimer.Start();
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -387,5 +390,16 @@ namespace Privifen.Vanguard.CustomGetSet
             return Tag.ToString();
         }
 
+    }
+
+    public class SnmpVariableLVItem : ListViewItem
+    {
+        /// <summary>
+        /// Shows the item text, so a combo box lists the type's name.
+        /// </summary>
+        public override string ToString()
+        {
+            return Text;
+        }
     }
 }

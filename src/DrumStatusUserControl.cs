@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+namespace Privifen.Vanguard.CustomGetSet
+{
+    /// <summary>
+    /// The Drum Status tab. It holds no controls yet, so it needs nothing of the main form.
+    /// </summary>
+    public class DrumStatusUserControl : UserControl
+    {
+        public void Initialize(ChannelProvider provider, ListView signsListView)
+        {
+        }
+    }
+}
