@@ -229,7 +229,7 @@ namespace Privifen.Vanguard.CustomGetSet
                     retString = "Counter";
                     break;
                 case "object identifier":
-                    retString = "Oid";
+                    retString = "ObjectIdentifier";
                     break;
             }
             return retString;
@@ -260,7 +260,8 @@ namespace Privifen.Vanguard.CustomGetSet
                 case SnmpVariableType.Counter:
                 case SnmpVariableType.TimeTicks:
                 case SnmpVariableType.Gauge:
-                    // Counter, TimeTicks and Gauge are all read through the integer call. The
+                case SnmpVariableType.Decimal:
+                    // Counter, TimeTicks, Gauge and Decimal are all read through the integer call. The
                     // by-OID path takes no table or index, so those two values only reach the
                     // by-name path.
                     int intValue = byOid ? dChannel.GetIntegerByOID(signId, nameOrOid, SnmpVariableType.Integer,
@@ -308,6 +309,16 @@ namespace Privifen.Vanguard.CustomGetSet
         public static void ProcessSet(ChannelProvider channel, int signId, string signName, string nameOrOid, bool byOid, SnmpVariableType type, 
             int table, int index, string value, TextBox historyTextBox)
         {
+            // A null value reads the object instead, as ProcessGet does.
+            if (value == null)
+            {
+                using (TextBox valueTextBox = new TextBox())
+                {
+                    ProcessGet(channel, signId, signName, nameOrOid, byOid, type, table, index, valueTextBox, historyTextBox);
+                }
+                return;
+            }
+
             INtcipDirectAccessService dChannel = channel.DirectAccessChannel;
 
             historyTextBox.AppendText(signName + ": ");
@@ -317,6 +328,7 @@ namespace Privifen.Vanguard.CustomGetSet
                 case SnmpVariableType.Counter:
                 case SnmpVariableType.TimeTicks:
                 case SnmpVariableType.Gauge:
+                case SnmpVariableType.Decimal:
                     if (byOid)
                     {
                         // Only the by-OID integer set passes the selected type. The by-name call

@@ -163,10 +163,11 @@ namespace Privifen.Vanguard.CustomGetSet
                 // Handle scalars and arrays.
                 Int32 arrayIndex = 0;
                 Int32 scalar = 0;
-                // Three tokens means "Get label scalar", for example "Get dmsX 5" reads with
-                // scalar 5 and index 0. Four tokens means "Get label index scalar". Other lengths
-                // keep index and scalar at 0.
-                if (splitLine.Length == 3)
+                // Only the tokens before a Set's "=" count. Three tokens means "Get label scalar",
+                // for example "Get dmsX 5" reads with scalar 5 and index 0. Four tokens means "Get
+                // label index scalar". Other lengths keep index and scalar at 0.
+                Int32 tokenCount = equalsPos >= 0 ? equalsPos : splitLine.Length;
+                if (tokenCount == 3)
                 {
                     // Add clause to fail if either set to value or scalar wasn't successfully converted to int
                     if (Int32.TryParse(splitLine[2], out scalar) == false)
@@ -174,7 +175,7 @@ namespace Privifen.Vanguard.CustomGetSet
                         fail = true;
                     }
                 }
-                else if (splitLine.Length == 4)
+                else if (tokenCount == 4)
                 {
                     // Add clause to fail if either index or scalar wrer not successfully converted to int
                     if (Int32.TryParse(splitLine[2], out arrayIndex) == false || Int32.TryParse(splitLine[3], out scalar) == false)
@@ -186,8 +187,8 @@ namespace Privifen.Vanguard.CustomGetSet
                 // The set value.
                 String setVal = String.Empty;
                 // The value is the single token right after the first "=". For example "Set label
-                // 4 = 9" has five tokens, so index and scalar stay 0 and the value is "9". An "="
-                // with nothing after it fails the line.
+                // 4 = 9" writes "9" with scalar 4 and index 0. An "=" with nothing after it fails the
+                // line.
                 if (equalsPos > 0 && fail == false)
                 {
                     Int32 equalPlusOne = equalsPos + 1;
@@ -220,6 +221,7 @@ namespace Privifen.Vanguard.CustomGetSet
                             GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, setVal, scriptOutputTextBox);
                             break;
                     }
+                    scriptOutputTextBox.AppendText(Environment.NewLine);
                 }
 
                 // Counts every line, including failed ones, so reported line numbers match the
