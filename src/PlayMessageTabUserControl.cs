@@ -37,8 +37,11 @@ namespace Privifen.Vanguard.CustomGetSet
             // is sent.
             this.messageTypeComboBox.SelectedIndex = 0;
 
-            // Disable the RGB selectors because the TextRectRadioButton is selected by default
+            // Disable the RGB selectors, the border and the sign dimensions because the
+            // TextRectRadioButton is selected by default
             this.EnableRGBSelectors(false);
+            this.EnableBorder(false);
+            this.EnableTypeDimensions(false);
 
             // Generate the default tag string because the TextRectRadioButton is selected by default
             this.GenerateTagString();

@@ -66,6 +66,11 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
             target.GetType().GetMethod(handler, Private).Invoke(target, new object[] { null, args });
         }
 
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Private).Invoke(target, args);
+        }
+
         public static object Field(object target, string name)
         {
             return target.GetType().GetField(name, Private).GetValue(target);
