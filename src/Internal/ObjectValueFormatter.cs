@@ -611,8 +611,8 @@ namespace Privifen.Vanguard.CustomGetSet.Internal
           return FormatValue(objectValue, "None");
         }
 
-        // Only PROM, ProgramProcessor, RAM and Interface are tested, so bit 1 (Other) never
-        // appears in the output. An input of 1 gives "1 ()", and 3 gives "3 (PROM)".
+        // Other, PROM, ProgramProcessor, RAM and Interface are tested, lowest bit first. An input
+        // of 1 gives "1 (Other)", and 3 gives "3 (Other,PROM)".
         Dictionary<ShortErrorTranslator.ControllerErrorMask, bool> errorBitMaskValues = ShortErrorTranslator.TranslateControllerErrorBitmask(value);
         IEnumerable<string> errorFlags = errorBitMaskValues.Where(pair => pair.Value).Select(pair => pair.Key.ToString());
         string formattedValue = string.Join(",", errorFlags);
@@ -818,12 +818,21 @@ namespace Privifen.Vanguard.CustomGetSet.Internal
     }
 
     /// <summary>
-    /// This only covers the flags tested below. Other (bit 1) is defined on the enum but never
-    /// reported.
+    /// Bits are tested in ascending order, one entry per named flag. Bits outside the named set
+    /// are ignored.
     /// </summary>
     public static Dictionary<ControllerErrorMask, bool> TranslateControllerErrorBitmask(int bitmask)
     {
       Dictionary<ControllerErrorMask, bool> errorFlags = new Dictionary<ControllerErrorMask, bool>();
+
+      if ((bitmask & (int)ControllerErrorMask.Other) != (int)ControllerErrorMask.Other)
+      {
+        errorFlags.Add(ControllerErrorMask.Other, false);
+      }
+      else
+      {
+        errorFlags.Add(ControllerErrorMask.Other, true);
+      }
 
       if ((bitmask & (int)ControllerErrorMask.PROM) != (int)ControllerErrorMask.PROM)
       {
