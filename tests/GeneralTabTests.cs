@@ -128,7 +128,7 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
         [Fact]
         public void RunScriptGetsAndSetsLineByLineAndReportsALineThatDoesNotParse()
         {
-            Ui.Find<TabControl>(main, "tabControl").SelectedTab = Ui.Find<TabPage>(main, "scriptTabPage");
+            Ui.ShowTab(main, "scriptTabPage");
             Ui.Find<TextBox>(main, "scriptInputTextBox").Text = string.Join(Environment.NewLine,
                 "Get dmsControlMode",
                 "Set dmsMessageCRC 3 1 = 77",

@@ -20,7 +20,7 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
 
         private ListView Graphics()
         {
-            Ui.Find<TabControl>(main, "tabControl").SelectedTab = Ui.Find<TabPage>(main, "graphicsTabPage");
+            Ui.ShowTab(main, "graphicsTabPage");
             Ui.Find<Button>(main, "refreshButton").PerformClick();
             return Ui.Find<ListView>(main, "graphicsListView");
         }
@@ -92,7 +92,7 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
         [Fact]
         public void PlaySignScheduleReachesTheServer()
         {
-            Ui.Find<TabControl>(main, "tabControl").SelectedTab = Ui.Find<TabPage>(main, "scheduleTabPage");
+            Ui.ShowTab(main, "scheduleTabPage");
             Ui.Find<Button>(main, "buttonPlaySignSchedule").PerformClick();
             Assert.Contains("RunSignSchedule sign 1: 65535 ControlModeFunction Preferred", Calls.ToString());
         }
@@ -100,7 +100,7 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
         [Fact]
         public void PlayCustomScheduleWritesTheDayPlanTheScheduleAndTheActivation()
         {
-            Ui.Find<TabControl>(main, "tabControl").SelectedTab = Ui.Find<TabPage>(main, "scheduleTabPage");
+            Ui.ShowTab(main, "scheduleTabPage");
             Ui.Find<Button>(main, "buttonPlayCustomSchedule").PerformClick();
 
             var sign = new ChannelProvider();

@@ -15,7 +15,7 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
         {
             main = OpenMain();
             Ui.Select(main, "Main St Eastbound");
-            Ui.Find<TabControl>(main, "tabControl").SelectedTab = Ui.Find<TabPage>(main, "playMsgTabPage");
+            Ui.ShowTab(main, "playMsgTabPage");
         }
 
         private T Find<T>(string name) where T : Control

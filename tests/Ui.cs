@@ -76,6 +76,14 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
             return target.GetType().GetField(name, Private).GetValue(target);
         }
 
+        /// <summary>
+        /// Brings a tab of the main form to the front, so that its buttons can be clicked.
+        /// </summary>
+        public static void ShowTab(MainForm main, string page)
+        {
+            Find<TabControl>(main, "tabControl").SelectedTab = Find<TabPage>(main, page);
+        }
+
         public static void Select(MainForm main, params string[] signNames)
         {
             foreach (ListViewItem item in Find<ListView>(main, "signsListView").Items)

@@ -7,13 +7,12 @@ namespace Privifen.Vanguard.Library
     public static class VmplMultiConverter
     {
         /// <summary>
-        /// What a sign's graphic table row says of one graphic.
+        /// What a sign's graphic table row says of one graphic; the graphic's number is not kept.
         /// </summary>
         public class GraphicInfo
         {
             public GraphicInfo(int number, string name, int width, int height, ColorSchemeNtcip colorScheme, ushort id, Color? transparency)
             {
-                Number = number;
                 Name = name;
                 Width = width;
                 Height = height;
@@ -22,7 +21,6 @@ namespace Privifen.Vanguard.Library
                 Transparency = transparency;
             }
 
-            public int Number { get; private set; }
             public string Name { get; private set; }
             public int Width { get; private set; }
             public int Height { get; private set; }
