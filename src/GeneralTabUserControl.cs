@@ -118,8 +118,13 @@ namespace Privifen.Vanguard.CustomGetSet
                 return;
             Cursor.Current = Cursors.WaitCursor;
             string variable = textBoxOIDName.Text;
-            int table = int.Parse(this.tableTextBox.Text);
-            int index = int.Parse(this.indexTextBox.Text);
+            int table, index;
+            // A table or index that is not a whole number fails the get before any sign is contacted.
+            if (!int.TryParse(this.tableTextBox.Text, out table) || !int.TryParse(this.indexTextBox.Text, out index))
+            {
+                this.historyTextBox.AppendText(String.Format("Failed to get {0}. Table and index must be whole numbers.", variable) + Environment.NewLine);
+                return;
+            }
             
             foreach (ListViewItem item in signsList.SelectedItems)
             {
@@ -152,8 +157,13 @@ namespace Privifen.Vanguard.CustomGetSet
                 return;
             Cursor.Current = Cursors.WaitCursor;
             string variable = textBoxOIDName.Text;
-            int table = int.Parse(this.tableTextBox.Text);
-            int index = int.Parse(this.indexTextBox.Text);
+            int table, index;
+            // A table or index that is not a whole number fails the set before any sign is contacted.
+            if (!int.TryParse(this.tableTextBox.Text, out table) || !int.TryParse(this.indexTextBox.Text, out index))
+            {
+                this.historyTextBox.AppendText(String.Format("Failed to set {0}. Table and index must be whole numbers.", variable) + Environment.NewLine);
+                return;
+            }
             string value = this.valueTextBox.Text;
             
             foreach (ListViewItem item in signsList.SelectedItems)

@@ -207,7 +207,8 @@ namespace Privifen.Vanguard.CustomGetSet {
 
     void removeButton_Click(object sender, EventArgs e) {
 
-      if(graphicsListView.SelectedItems.Count > 0) {
+      // The sign may have been deselected since the list was refreshed.
+      if(graphicsListView.SelectedItems.Count > 0 && IsSignSelected()) {
 
         Cursor.Current = Cursors.WaitCursor;
 

@@ -91,9 +91,8 @@ namespace Privifen.Vanguard.CustomGetSet {
 
     void passwordTextBox_KeyUp( object sender, KeyEventArgs e ) {
       if ( e.KeyCode == Keys.Return ) {
-        // Enter in the password box calls Login directly, which skips the empty-field check made
-        // by the button.
-        Login();
+        // Enter in the password box logs in as the button does, with its empty-field check.
+        loginButton_Click( sender, e );
       }
     }
   }

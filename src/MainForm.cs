@@ -110,8 +110,8 @@ namespace Privifen.Vanguard.CustomGetSet
         /// <summary>
         /// Runs the script in the input box against the first selected sign only. Each line is
         /// split on single spaces, so two spaces in a row give an empty token and shift every later
-        /// position. Any first word other than "Get" is treated as a Set. A line is assumed to have
-        /// at least two tokens, the second being the variable label.
+        /// position. Any first word other than "Get" is treated as a Set. The second token is the
+        /// variable label; a line without one, such as a blank line, fails to parse.
         /// </summary>
         private void runScriptButton_Click(object sender, EventArgs e)
         {
@@ -144,7 +144,8 @@ namespace Privifen.Vanguard.CustomGetSet
                     action = ScriptAction.Set;
                 }
                 
-                String mibLabel = splitLine[1];
+                fail = splitLine.Length < 2;
+                String mibLabel = fail ? String.Empty : splitLine[1];
                 
                 // For Sets we need to find the position of the equals sign.
                 Int32 equalsPos = -1;
@@ -210,16 +211,25 @@ namespace Privifen.Vanguard.CustomGetSet
                 }
                 else
                 {
-                    switch (action)
+                    try
                     {
-                        case (ScriptAction.Get):
-                            // Get and Set go through the same call. A null value makes it a read,
-                            // and a non-null value makes it a write.
-                            GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, null, scriptOutputTextBox);
-                            break;
-                        case (ScriptAction.Set):
-                            GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, setVal, scriptOutputTextBox);
-                            break;
+                        switch (action)
+                        {
+                            case (ScriptAction.Get):
+                                // Get and Set go through the same call. A null value makes it a read,
+                                // and a non-null value makes it a write.
+                                GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, null, scriptOutputTextBox);
+                                break;
+                            case (ScriptAction.Set):
+                                GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, setVal, scriptOutputTextBox);
+                                break;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A line the sign refuses, or a value that is not a number, is reported like
+                        // a failed line on the General tab.
+                        scriptOutputTextBox.AppendText(String.Format("Failed to {0} {1}{2}. {3}", action == ScriptAction.Get ? "get" : "set", mibLabel, GetSet.GetTableIndexString(arrayIndex, scalar), ex.Message));
                     }
                     scriptOutputTextBox.AppendText(Environment.NewLine);
                 }
@@ -239,12 +249,20 @@ namespace Privifen.Vanguard.CustomGetSet
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-            INtcipSignControlService signControlService = channels.SignControlChannel;
+            try
+            {
+                INtcipSignControlService signControlService = channels.SignControlChannel;
 
-            // Tag holds the sign Id, while the first column shows the sign number.
-            int signId = (int)signsListView.SelectedItems[0].Tag;
+                // Tag holds the sign Id, while the first column shows the sign number.
+                int signId = (int)signsListView.SelectedItems[0].Tag;
 
-            signControlService.RunSignSchedule(signId, 0xffff, MessagePriorityNtcip.ControlModeFunction, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                signControlService.RunSignSchedule(signId, 0xffff, MessagePriorityNtcip.ControlModeFunction, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+            }
+            catch (Exception ex)
+            {
+                // A sign that refuses a step, or a server that cannot be reached, is reported.
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void buttonPlayCustomSchedule_Click(object sender, EventArgs e)
@@ -254,55 +272,63 @@ namespace Privifen.Vanguard.CustomGetSet
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-            INtcipDirectAccessService directAccessService = channels.DirectAccessChannel;
-
-            int signId = (int)signsListView.SelectedItems[0].Tag;
-
-
-            // The message code is built from the CRC value. For example a CRC of 0x1A2B gives cc
-            // 0x1A (high byte) and cr 0x2B (low byte), which follow three fixed leading bytes.
-            int crcCheck = directAccessService.GetIntegerByName(signId, "dmsMessageCRC", 3, 1, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            UInt16 actionMsgCode = (UInt16)crcCheck;
-            byte cc = (byte)(actionMsgCode >> 8);
-            byte cr = (byte)actionMsgCode;
-            Byte[] message;
-            message = new Byte[] { 0x03, 0x00, 0x01, cc, cr };
-            directAccessService.SetBytesByName(signId, "dmsActionMsgCode", 0, 1, message, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-
-            // The table sizes are read before any writes, so the clearing loops below cover every
-            // slot the sign reports.
-            int timeBaseScheduleEntryCount = directAccessService.GetIntegerByName(signId, "maxTimeBaseScheduleEntries", 0, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            int dayPlanCount = directAccessService.GetIntegerByName(signId, "maxDayPlans", 0, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            int dayPlanEventCount = directAccessService.GetIntegerByName(signId, "maxDayPlanEvents", 0, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-
-            // Day plan 1, event 1 is set to 12:00.
-            directAccessService.SetIntegerByName(signId, "dayPlanHour", 1, 1, 12, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            directAccessService.SetIntegerByName(signId, "dayPlanMinute", 1, 1, 00, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            directAccessService.SetOIDByName(signId, "dayPlanActionNumberOID", 1, 1, "1.3.6.1.4.1.1206.4.2.3.8.2.1.1.1", Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-
-            // Clear the rest
-            for (int index = 2; index <= dayPlanEventCount; index++)
+            try
             {
-                directAccessService.SetOIDByName(signId, "dayPlanActionNumberOID", 1, index, "0.0", Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            }
+                INtcipDirectAccessService directAccessService = channels.DirectAccessChannel;
+
+                int signId = (int)signsListView.SelectedItems[0].Tag;
 
 
-            // Schedule entry 1 is pointed at day plan 1.
-            directAccessService.SetIntegerByName(signId, "timeBaseScheduleMonth", 0, 1, 8190, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            directAccessService.SetIntegerByName(signId, "timeBaseScheduleDay", 0, 1, 254, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            directAccessService.SetIntegerByName(signId, "timeBaseScheduleDate", 0, 1, -2, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            directAccessService.SetIntegerByName(signId, "timeBaseScheduleDayPlan", 0, 1, 1, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                // The message code is built from the CRC value. For example a CRC of 0x1A2B gives cc
+                // 0x1A (high byte) and cr 0x2B (low byte), which follow three fixed leading bytes.
+                int crcCheck = directAccessService.GetIntegerByName(signId, "dmsMessageCRC", 3, 1, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                UInt16 actionMsgCode = (UInt16)crcCheck;
+                byte cc = (byte)(actionMsgCode >> 8);
+                byte cr = (byte)actionMsgCode;
+                Byte[] message;
+                message = new Byte[] { 0x03, 0x00, 0x01, cc, cr };
+                directAccessService.SetBytesByName(signId, "dmsActionMsgCode", 0, 1, message, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
 
-            // Clear the rest
-            for (int index = 2; index <= timeBaseScheduleEntryCount; index++)
-            {
-                directAccessService.SetIntegerByName(signId, "timeBaseScheduleMonth", 0, index, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
-            }
+                // The table sizes are read before any writes, so the clearing loops below cover every
+                // slot the sign reports.
+                int timeBaseScheduleEntryCount = directAccessService.GetIntegerByName(signId, "maxTimeBaseScheduleEntries", 0, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                int dayPlanCount = directAccessService.GetIntegerByName(signId, "maxDayPlans", 0, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                int dayPlanEventCount = directAccessService.GetIntegerByName(signId, "maxDayPlanEvents", 0, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+
+                // Day plan 1, event 1 is set to 12:00.
+                directAccessService.SetIntegerByName(signId, "dayPlanHour", 1, 1, 12, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                directAccessService.SetIntegerByName(signId, "dayPlanMinute", 1, 1, 00, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                directAccessService.SetOIDByName(signId, "dayPlanActionNumberOID", 1, 1, "1.3.6.1.4.1.1206.4.2.3.8.2.1.1.1", Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+
+                // Clear the rest
+                for (int index = 2; index <= dayPlanEventCount; index++)
+                {
+                    directAccessService.SetOIDByName(signId, "dayPlanActionNumberOID", 1, index, "0.0", Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                }
+
+
+                // Schedule entry 1 is pointed at day plan 1.
+                directAccessService.SetIntegerByName(signId, "timeBaseScheduleMonth", 0, 1, 8190, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                directAccessService.SetIntegerByName(signId, "timeBaseScheduleDay", 0, 1, 254, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                directAccessService.SetIntegerByName(signId, "timeBaseScheduleDate", 0, 1, -2, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                directAccessService.SetIntegerByName(signId, "timeBaseScheduleDayPlan", 0, 1, 1, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+
+                // Clear the rest
+                for (int index = 2; index <= timeBaseScheduleEntryCount; index++)
+                {
+                    directAccessService.SetIntegerByName(signId, "timeBaseScheduleMonth", 0, index, 0, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                }
 
 #pragma warning disable 0168
-            Byte[] activateMessage = { 0xFF, 0xFF, 0xFF, 0x06, 0x00, 0x01, 0x00, 0x00, 0x7F, 0x00, 0x00, 0x01 };
-            directAccessService.SetBytesByName(signId, "dmsActivateMessage", 0, 0, activateMessage, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
+                Byte[] activateMessage = { 0xFF, 0xFF, 0xFF, 0x06, 0x00, 0x01, 0x00, 0x00, 0x7F, 0x00, 0x00, 0x01 };
+                directAccessService.SetBytesByName(signId, "dmsActivateMessage", 0, 0, activateMessage, Privifen.Nucleus.ServiceContract.Operations.PriorityLevel.Preferred);
 #pragma warning restore 0168
+            }
+            catch (Exception ex)
+            {
+                // A sign that refuses a step, or a server that cannot be reached, is reported.
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void signsListView_SelectedIndexChanged(object sender, EventArgs e)

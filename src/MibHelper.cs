@@ -710,14 +710,17 @@ namespace Privifen.Vanguard.CustomGetSet
             string oid = node.ChildNodes[(int)MIB.Obj_ID].InnerText;
 
             // Timebase and Schedule are always switched together: each one sets its own subtree
-            // and the other's node and subtree to the same status.
+            // and, where the MIB holds it, the other's node and subtree to the same status.
             if (oid == MibResources.TimebaseOid)
             {
                 this.RecursivelySetChildren(node, status);
 
                 XmlNode siblingNode = this.GetObjectByOid(MibResources.ScheduleOid);
-                siblingNode.ChildNodes[(int)MIB.Enabled].InnerText = status;
-                this.RecursivelySetChildren(siblingNode, status);
+                if (siblingNode != null)
+                {
+                    siblingNode.ChildNodes[(int)MIB.Enabled].InnerText = status;
+                    this.RecursivelySetChildren(siblingNode, status);
+                }
 
                 specialCase = true;
             }
@@ -726,8 +729,11 @@ namespace Privifen.Vanguard.CustomGetSet
                 this.RecursivelySetChildren(node, status);
 
                 XmlNode siblingNode = this.GetObjectByOid(MibResources.TimebaseOid);
-                siblingNode.ChildNodes[(int)MIB.Enabled].InnerText = status;
-                this.RecursivelySetChildren(siblingNode, status);
+                if (siblingNode != null)
+                {
+                    siblingNode.ChildNodes[(int)MIB.Enabled].InnerText = status;
+                    this.RecursivelySetChildren(siblingNode, status);
+                }
 
                 specialCase = true;
             }

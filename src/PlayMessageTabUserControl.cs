@@ -170,6 +170,12 @@ namespace Privifen.Vanguard.CustomGetSet
                 this.graphicsList.Items.Remove(selectedItem);
             }
 
+            // The graphics left are numbered again by position, the order they are sent in.
+            foreach (ListViewItem item in this.graphicsList.Items)
+            {
+                item.Text = (item.Index + 1).ToString();
+            }
+
             // Removing the last graphic also unchecks the box, so a send cannot ask for graphics
             // from an empty list.
             this.includeGraphicsCheckBox.Checked = this.graphicsList.Items.Count == 0 ? false : true;

@@ -115,6 +115,10 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
             Assert.Equal("4", Get("dmsControlMode"));
             Assert.StartsWith("Main St Eastbound: Failed to get dmsIllumControl. noSuchName" + Environment.NewLine
                 + "Main St Eastbound: Get dmsControlMode is 4 (Central)", History);
+
+            Ui.Find<TextBox>(main, "tableTextBox").Text = "";
+            Ui.Find<Button>(main, "getButton").PerformClick();
+            Assert.EndsWith("Failed to get dmsControlMode. Table and index must be whole numbers." + Environment.NewLine, History);
         }
 
         [Fact]
@@ -136,7 +140,9 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
                 "Get dmsControlMode x",
                 "Set maxDayPlans = 4",
                 "Set dmsGraphicNumber 2 = 9",
-                "Get maxDayPlans");
+                "Get maxDayPlans",
+                "",
+                "Get dmsIllumControl");
             Ui.Find<Button>(main, "runScriptButton").PerformClick();
 
             Assert.Equal(new[] {
@@ -147,6 +153,8 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
                 "Main St Eastbound: Set maxDayPlans to 4",
                 "Main St Eastbound: Set dmsGraphicNumber.0.2 to 9",
                 "Main St Eastbound: Get maxDayPlans is 4",
+                "Failure to parse at line 8.",
+                "Main St Eastbound: Failed to get dmsIllumControl. noSuchName",
                 "" }, Ui.Find<TextBox>(main, "scriptOutputTextBox").Text.Split('\n').Select(line => line.TrimEnd('\r')));
         }
     }

@@ -66,6 +66,11 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
         {
             var list = Graphics();
             list.Items[2].Selected = true;
+            Ui.Select(main);
+            Assert.Equal(new[] { "Please select a sign from the list." }, Ui.Dialogs(Ui.Find<Button>(main, "removeButton").PerformClick));
+            Assert.DoesNotContain("SetIntegerByName", Calls.ToString());
+
+            Ui.Select(main, "Main St Eastbound");
             Ui.Find<Button>(main, "removeButton").PerformClick();
             Assert.Contains("SetIntegerByName sign 1: dmsGraphicStatus 0 3 9 Operator", Calls.ToString());
             Assert.Equal(new[] { "3", "0", "notUsedReq", "", "", "", "", "" }, Row(list.Items[2]));
@@ -112,6 +117,10 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
             Assert.Equal(0, direct.GetIntegerByName(1, "timeBaseScheduleMonth", 0, 2, PriorityLevel.Operator));
             Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 6, 0, 1, 0, 0, 0x7F, 0, 0, 1 }, direct.GetBytesByName(1, "dmsActivateMessage", 0, 0, PriorityLevel.Operator));
             sign.Shutdown();
+
+            // A sign without the schedule tables refuses, and the refusal is shown.
+            Ui.Select(main, "Airport Exit");
+            Assert.Equal(new[] { "noSuchName" }, Ui.Dialogs(Ui.Find<Button>(main, "buttonPlayCustomSchedule").PerformClick));
         }
     }
 }

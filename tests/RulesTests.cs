@@ -77,6 +77,11 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
             helper.SetUpMibFromXmlString("<dataroot><MIB_OID><Obj_Name>dms</Obj_Name><Obj_ID>1.3.6.1.4.1.1206.4.2.3</Obj_ID><Syntax/><Min/><Max/><Mandatory/><Access/><Enabled>Yes</Enabled></MIB_OID></dataroot>");
             helper.GPS = false;
             Assert.True(helper.FindObjectStatusByOid("1.3.6.1.4.1.1206.4.2.3"));
+
+            // Schedule is switched without the Timebase node it is linked to.
+            helper.SetUpMibFromXmlString("<dataroot><MIB_OID><Obj_Name>dmsSchedule</Obj_Name><Obj_ID>" + Oid("ScheduleOid") + "</Obj_ID><Syntax/><Min/><Max/><Mandatory/><Access/><Enabled>Yes</Enabled></MIB_OID></dataroot>");
+            helper.Schedule = false;
+            Assert.False(helper.FindObjectStatusByOid(Oid("ScheduleOid")));
         }
 
         private static MibHelper LoadedGeneralTab(out TreeView tree)
