@@ -35,7 +35,7 @@ namespace Privifen.Vanguard.CustomGetSet
             this.nameColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.generalTabPage = new System.Windows.Forms.TabPage();
-            this.generalTabserControl = new GeneralTabUserControl();
+            this.generalTabUserControl = new GeneralTabUserControl();
             this.playMsgTabPage = new System.Windows.Forms.TabPage();
             this.playMessageTabUserControl = new PlayMessageTabUserControl();
             this.rtErrorsTabPage = new System.Windows.Forms.TabPage();
@@ -122,7 +122,7 @@ namespace Privifen.Vanguard.CustomGetSet
             // 
             // generalTabPage
             // 
-            this.generalTabPage.Controls.Add(this.generalTabserControl);
+            this.generalTabPage.Controls.Add(this.generalTabUserControl);
             this.generalTabPage.Location = new System.Drawing.Point(4, 22);
             this.generalTabPage.Name = "generalTabPage";
             this.generalTabPage.Padding = new System.Windows.Forms.Padding(3);
@@ -131,13 +131,13 @@ namespace Privifen.Vanguard.CustomGetSet
             this.generalTabPage.Text = "General";
             this.generalTabPage.UseVisualStyleBackColor = true;
             // 
-            // generalTabserControl
+            // generalTabUserControl
             // 
-            this.generalTabserControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.generalTabserControl.Location = new System.Drawing.Point(3, 3);
-            this.generalTabserControl.Name = "generalTabserControl";
-            this.generalTabserControl.Size = new System.Drawing.Size(907, 630);
-            this.generalTabserControl.TabIndex = 0;
+            this.generalTabUserControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.generalTabUserControl.Location = new System.Drawing.Point(3, 3);
+            this.generalTabUserControl.Name = "generalTabUserControl";
+            this.generalTabUserControl.Size = new System.Drawing.Size(907, 630);
+            this.generalTabUserControl.TabIndex = 0;
             // 
             // playMsgTabPage
             // 
@@ -374,7 +374,7 @@ namespace Privifen.Vanguard.CustomGetSet
             // pollTimer
             // 
             this.pollTimer.Interval = 1500000;
-            this.pollTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.pollTimer.Tick += new System.EventHandler(this.pollTimer_Tick);
             // 
             // MainForm
             // 
@@ -436,7 +436,7 @@ namespace Privifen.Vanguard.CustomGetSet
         private System.Windows.Forms.ColorDialog colorDialog;
         private pixelTestingTabUserControl pixelTestingTabUserControl;
         private GraphicsTabUserControl graphicsTabUserControl;
-        private GeneralTabUserControl generalTabserControl;
+        private GeneralTabUserControl generalTabUserControl;
         private PlayMessageTabUserControl playMessageTabUserControl;
         private System.Windows.Forms.TabPage drumStatusTabPage;
         private DrumStatusUserControl drumStatusUserControl;

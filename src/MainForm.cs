@@ -68,7 +68,7 @@ namespace Privifen.Vanguard.CustomGetSet
             // The list is sorted by name first. Every tab then gets the same channels and the same
             // list, so they all act on the current selection.
             SortListAction(1);
-            generalTabserControl.Initialize(channels, signsListView);
+            generalTabUserControl.Initialize(channels, signsListView);
             this.pixelTestingTabUserControl.Initialize(channels, signsListView);
             graphicsTabUserControl.Initialize(channels, signsListView);
             playMessageTabUserControl.Initialize(channels, signsListView);
@@ -125,7 +125,7 @@ namespace Privifen.Vanguard.CustomGetSet
 
             int signId = (int)signsListView.SelectedItems[0].Tag; 
             // This is the text of the second column, which the list fills with the sign name.
-            String signAddress = signsListView.SelectedItems[0].SubItems[1].Text;
+            String signName = signsListView.SelectedItems[0].SubItems[1].Text;
 
             // Parse each line.
             Int32 line = 1;
@@ -218,10 +218,10 @@ namespace Privifen.Vanguard.CustomGetSet
                             case (ScriptAction.Get):
                                 // Get and Set go through the same call. A null value makes it a read,
                                 // and a non-null value makes it a write.
-                                GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, null, scriptOutputTextBox);
+                                GetSet.ProcessSet(channels, signId, signName, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, null, scriptOutputTextBox);
                                 break;
                             case (ScriptAction.Set):
-                                GetSet.ProcessSet(channels, signId, signAddress, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, setVal, scriptOutputTextBox);
+                                GetSet.ProcessSet(channels, signId, signName, mibLabel, false, SnmpVariableType.Decimal, arrayIndex, scalar, setVal, scriptOutputTextBox);
                                 break;
                         }
                     }
@@ -384,7 +384,7 @@ namespace Privifen.Vanguard.CustomGetSet
             }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void pollTimer_Tick(object sender, EventArgs e)
         {
             GetStatus();
         }

@@ -65,7 +65,7 @@ namespace Privifen.Vanguard.CustomGetSet.Tests
             var main = OpenMain();
             Assert.True(((Timer)Ui.Field(main, "pollTimer")).Enabled);
             Ui.Select(main, "Airport Exit", "Main St Eastbound");
-            Ui.Raise(main, "timer1_Tick", System.EventArgs.Empty);
+            Ui.Raise(main, "pollTimer_Tick", System.EventArgs.Empty);
             Assert.Contains("GetStatusQueued sign 2: Preferred", Calls.ToString());
             Assert.Contains("GetStatusQueued sign 1: Preferred", Calls.ToString());
         }
