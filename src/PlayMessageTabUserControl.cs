@@ -327,7 +327,7 @@ namespace Privifen.Vanguard.CustomGetSet
                                         (int)this.greenNumericUpDown.Value,
                                         (int)this.blueNumericUpDown.Value);
 
-            string left = String.Format("[cr2,{0},{1},{2},{3},{4},{5}]",
+            string bottom = String.Format("[cr2,{0},{1},{2},{3},{4},{5}]",
                                         (int)this.typeHeightNumericUpDown.Value - border,
                                         (int)this.typeWidthNumericUpDown.Value - 2,
                                         border,
@@ -335,7 +335,7 @@ namespace Privifen.Vanguard.CustomGetSet
                                         (int)this.greenNumericUpDown.Value,
                                         (int)this.blueNumericUpDown.Value);
 
-            string bottom = String.Format("[cr2,2,{0},{1},{2},{3},{4}]",
+            string left = String.Format("[cr2,2,{0},{1},{2},{3},{4}]",
                                         border,
                                         (int)this.typeHeightNumericUpDown.Value - 2,
                                         (int)this.redNumericUpDown.Value,
@@ -350,7 +350,7 @@ namespace Privifen.Vanguard.CustomGetSet
                                         (int)this.greenNumericUpDown.Value,
                                         (int)this.blueNumericUpDown.Value);
 
-            this.generatedTagTextBox.Text = top + left + bottom + right;
+            this.generatedTagTextBox.Text = top + bottom + left + right;
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace Privifen.Vanguard.CustomGetSet
         private TextBox multiTextBox;
         private Label multiLabel;
         private ColorDialog colorDialog;
-        private Label label1;
+        private Label messageTypeLabel;
         private ComboBox messageTypeComboBox;
 
         protected override void Dispose(bool disposing)
@@ -571,7 +571,7 @@ namespace Privifen.Vanguard.CustomGetSet
             this.multiTextBox = new System.Windows.Forms.TextBox();
             this.multiLabel = new System.Windows.Forms.Label();
             this.colorDialog = new System.Windows.Forms.ColorDialog();
-            this.label1 = new System.Windows.Forms.Label();
+            this.messageTypeLabel = new System.Windows.Forms.Label();
             this.messageTypeComboBox = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.runtimePriorityNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.activationPriorityNumericUpDown)).BeginInit();
@@ -1093,14 +1093,14 @@ namespace Privifen.Vanguard.CustomGetSet
             this.multiLabel.TabIndex = 0;
             this.multiLabel.Text = "Multistring";
             // 
-            // label1
+            // messageTypeLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(4, 133);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(77, 13);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "Message Type";
+            this.messageTypeLabel.AutoSize = true;
+            this.messageTypeLabel.Location = new System.Drawing.Point(4, 133);
+            this.messageTypeLabel.Name = "messageTypeLabel";
+            this.messageTypeLabel.Size = new System.Drawing.Size(77, 13);
+            this.messageTypeLabel.TabIndex = 2;
+            this.messageTypeLabel.Text = "Message Type";
             // 
             // messageTypeComboBox
             // 
@@ -1128,7 +1128,7 @@ namespace Privifen.Vanguard.CustomGetSet
             this.Controls.Add(this.durationNumericUpDown);
             this.Controls.Add(this.msgNumberNumericUpDown);
             this.Controls.Add(this.durationLabel);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.messageTypeLabel);
             this.Controls.Add(this.messageNumberLabel);
             this.Controls.Add(this.playMessageButton);
             this.Controls.Add(this.multiTextBox);
