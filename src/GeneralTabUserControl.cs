@@ -64,7 +64,6 @@ namespace Privifen.Vanguard.CustomGetSet
 
                 //Now treeview
 
-                object myTest = new XmlNodeReader(helper.MibXml);
                 XmlNode node = helper.GetFirstNode();
                 mibTreeView.Nodes.Clear();
                 if (node != null)
@@ -427,14 +426,14 @@ namespace Privifen.Vanguard.CustomGetSet
                 value = value.Remove(0, 2);
             for (int index = 0; index < value.Length; index++)
             {
-                char lowern = value[index];
+                char highDigit = value[index];
                 // Advances the loop index a second time, so each pass consumes one pair.
                 if (++index < value.Length)
                 {
-                    char highern = value[index];
-                    int high = HexToInt(lowern);
+                    char lowDigit = value[index];
+                    int high = HexToInt(highDigit);
                     int result = high << 4;
-                    int low = HexToInt(highern);
+                    int low = HexToInt(lowDigit);
                     result |= low;
                     bytes.Add((byte)result);
                 }
@@ -452,15 +451,15 @@ namespace Privifen.Vanguard.CustomGetSet
             sb.Append("0x");
             foreach ( byte b in data ) 
             {
-                int highern = b >> 4;
-                int lowern = b & 0xf;
-                sb.Append(FourBitsToCharacter(highern));
-                sb.Append(FourBitsToCharacter(lowern));
+                int highNibble = b >> 4;
+                int lowNibble = b & 0xf;
+                sb.Append(FourBitsToCharacter(highNibble));
+                sb.Append(FourBitsToCharacter(lowNibble));
             }
             
             // The ASCII view is appended only when every byte is in the range 32..127. All() is
             // true for an empty array, so no bytes gives "0x ==> ".
-            if (data.All(x => (byte)x >= 32 && (byte)x <= 127))
+            if (data.All(x => x >= 32 && x <= 127))
                 sb.Append(" ==> " + Encoding.ASCII.GetString(data));
             
             return sb.ToString();
@@ -476,13 +475,13 @@ namespace Privifen.Vanguard.CustomGetSet
             if (bitsHalf > 9)
             {
                 bitsHalf -= 10;
-                int low = (int)('a') + bitsHalf;
-                newValue = (char)low;
+                int characterCode = 'a' + bitsHalf;
+                newValue = (char)characterCode;
             }
             else
             {
-                int low = (int)('0') + bitsHalf;
-                newValue = (char)low;
+                int characterCode = '0' + bitsHalf;
+                newValue = (char)characterCode;
             }
 
             return Char.ToUpper(newValue);
