@@ -14,7 +14,7 @@ namespace Privifen.Vanguard.CustomGetSet {
       this.indexColumnHeader = new System.Windows.Forms.ColumnHeader();
       this.numberColumnHeader = new System.Windows.Forms.ColumnHeader();
       this.statusColumnHeader = new System.Windows.Forms.ColumnHeader();
-      this.crcColumnHeaders = new System.Windows.Forms.ColumnHeader();
+      this.crcColumnHeader = new System.Windows.Forms.ColumnHeader();
       this.heightColumnHeader = new System.Windows.Forms.ColumnHeader();
       this.widthColumnHeader = new System.Windows.Forms.ColumnHeader();
       this.nameColumnHeader = new System.Windows.Forms.ColumnHeader();
@@ -48,7 +48,7 @@ namespace Privifen.Vanguard.CustomGetSet {
             this.indexColumnHeader,
             this.numberColumnHeader,
             this.statusColumnHeader,
-            this.crcColumnHeaders,
+            this.crcColumnHeader,
             this.heightColumnHeader,
             this.widthColumnHeader,
             this.sizeColumnHeader,
@@ -79,9 +79,9 @@ namespace Privifen.Vanguard.CustomGetSet {
       this.statusColumnHeader.Text = "Status";
       this.statusColumnHeader.Width = 118;
       // 
-      // crcColumnHeaders
+      // crcColumnHeader
       // 
-      this.crcColumnHeaders.Text = "CRC";
+      this.crcColumnHeader.Text = "CRC";
       // 
       // heightColumnHeader
       // 
@@ -133,7 +133,7 @@ namespace Privifen.Vanguard.CustomGetSet {
     private System.Windows.Forms.ColumnHeader indexColumnHeader;
     private System.Windows.Forms.ColumnHeader statusColumnHeader;
     private System.Windows.Forms.ColumnHeader nameColumnHeader;
-    private System.Windows.Forms.ColumnHeader crcColumnHeaders;
+    private System.Windows.Forms.ColumnHeader crcColumnHeader;
     private System.Windows.Forms.Button viewButton;
     private System.Windows.Forms.ColumnHeader heightColumnHeader;
     private System.Windows.Forms.ColumnHeader widthColumnHeader;

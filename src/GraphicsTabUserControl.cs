@@ -77,23 +77,23 @@ namespace Privifen.Vanguard.CustomGetSet {
             int status = ntcipChannel.GetIntegerByName(hardwareId, "dmsGraphicStatus", 0, i, PriorityLevel.Operator);
             // Only ready, in use and permanent rows are read further; other rows show number and
             // status with blank detail columns and a null Tag.
-            if(status == 4 || status == 5 || status == 6) { //Ready for use, in use, or permanent
+            if(status == (int)GraphicStatusNtcip.ReadyForUse || status == (int)GraphicStatusNtcip.InUse || status == (int)GraphicStatusNtcip.Permanent) {
               string name = System.Text.Encoding.ASCII.GetString(ntcipChannel.GetBytesByName(hardwareId, "dmsGraphicName", 0, i, PriorityLevel.Operator));
               int height = ntcipChannel.GetIntegerByName(hardwareId, "dmsGraphicHeight", 0, i, PriorityLevel.Operator);
               int width = ntcipChannel.GetIntegerByName(hardwareId, "dmsGraphicWidth", 0, i, PriorityLevel.Operator);
               int crc = ntcipChannel.GetIntegerByName(hardwareId, "dmsGraphicID", 0, i, PriorityLevel.Operator);
               int type = ntcipChannel.GetIntegerByName(hardwareId, "dmsGraphicType", 0, i, PriorityLevel.Operator);
-              Color? cSchemeRGB = null;
+              Color? transparentColor = null;
               int transparent = ntcipChannel.GetIntegerByName(hardwareId, "dmsGraphicTransparentEnabled", 0, i, PriorityLevel.Operator);
               if(transparent == 1) {
-                byte[] cSolid = ntcipChannel.GetBytesByName(hardwareId, "dmsGraphicTransparentColor", 0, i, PriorityLevel.Operator);
+                byte[] transparentColorBytes = ntcipChannel.GetBytesByName(hardwareId, "dmsGraphicTransparentColor", 0, i, PriorityLevel.Operator);
                 // The transparent color arrives as three bytes taken as red, green, blue; fewer
                 // than three bytes throws and ends the whole refresh.
-                cSchemeRGB = Color.FromArgb(cSolid[0], cSolid[1], cSolid[2]);
+                transparentColor = Color.FromArgb(transparentColorBytes[0], transparentColorBytes[1], transparentColorBytes[2]);
               }
               // The checksum is kept as 16 bits, so it is shown as four hex digits, for example
               // 0x1A2B as "1A2B".
-              graphicInfo = new VmplMultiConverter.GraphicInfo(graphicNumber, name, width, height, (ColorSchemeNtcip)type, (ushort)crc, cSchemeRGB);
+              graphicInfo = new VmplMultiConverter.GraphicInfo(graphicNumber, name, width, height, (ColorSchemeNtcip)type, (ushort)crc, transparentColor);
             }
 
             ListViewItem graphicItem = new ListViewItem(new string[] { i.ToString(), 
@@ -111,10 +111,10 @@ namespace Privifen.Vanguard.CustomGetSet {
             graphicsListView.Items.Add(graphicItem);
           }
         }
-        catch(Exception d) {
+        catch(Exception ex) {
 
           // An error partway leaves the rows read so far in the list.
-          MessageBox.Show(d.Message);
+          MessageBox.Show(ex.Message);
         }
 
         SetEnableBasedOnSelection();
@@ -199,8 +199,8 @@ namespace Privifen.Vanguard.CustomGetSet {
           bitmap.Dispose();
 
         }
-        catch(Exception d) {
-          MessageBox.Show(d.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        catch(Exception ex) {
+          MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
       }
     }
@@ -236,8 +236,8 @@ namespace Privifen.Vanguard.CustomGetSet {
             }
           }
         }
-        catch(Exception d) {
-          MessageBox.Show(d.Message);
+        catch(Exception ex) {
+          MessageBox.Show(ex.Message);
         }
       }
     }

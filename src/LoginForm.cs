@@ -79,8 +79,8 @@ namespace Privifen.Vanguard.CustomGetSet {
           MessageBox.Show( "An unknown EndpointNotFoundException occurred while logging in.", "Failed to log in", MessageBoxButtons.OK, MessageBoxIcon.Hand );
         }
       }
-      catch(Exception n) {
-        MessageBox.Show("An unknown " + n.GetType().Name + " occurred while logging in.", "Failed to log in", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      catch(Exception ex) {
+        MessageBox.Show("An unknown " + ex.GetType().Name + " occurred while logging in.", "Failed to log in", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
 
