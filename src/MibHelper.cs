@@ -405,21 +405,21 @@ namespace Privifen.Vanguard.CustomGetSet
                 string oid = xmlnode.ChildNodes[(int)MIB.Obj_ID].InnerText;
                 // These two OIDs are linked. Disabling either one disables its own parent's whole
                 // subtree and also the other OID's subtree.
-                if (oid == "1.3.6.1.4.1.1206.4.2.6.3.3")
+                if (oid == MibResources.TimebaseOid)
                 {
                     this.RecursivelyDisableChildren(treeNode.Parent);
-                    TreeNode TN = this.FindTreeNodeByObjID("1.3.6.1.4.1.1206.4.2.3.8", mibTreeView.Nodes[0]);
+                    TreeNode TN = this.FindTreeNodeByObjID(MibResources.ScheduleOid, mibTreeView.Nodes[0]);
                     this.RecursivelyDisableChildren(TN);
                     return true;
                 } 
-                else if (oid == "1.3.6.1.4.1.1206.4.2.3.8")
+                else if (oid == MibResources.ScheduleOid)
                 {
                     this.RecursivelyDisableChildren(treeNode.Parent);
-                    TreeNode TN = this.FindTreeNodeByObjID("1.3.6.1.4.1.1206.4.2.6.3.3", mibTreeView.Nodes[0]);
+                    TreeNode TN = this.FindTreeNodeByObjID(MibResources.TimebaseOid, mibTreeView.Nodes[0]);
                     this.RecursivelyDisableChildren(TN);
                     return true;
                 }
-                else if (oid == "1.3.6.1.4.1.1206.4.2.6.4" || oid == "1.3.1.4.1.1206.2.1.1" || oid == "1.3.6.1.4.1.1206.3.11.4")
+                else if (oid == MibResources.ReportOid || oid == "1.3.1.4.1.1206.2.1.1" || oid == "1.3.6.1.4.1.1206.3.11.4")
                 {
                     // Disable Parent and its children.
                     this.RecursivelyDisableChildren(treeNode.Parent);
@@ -427,7 +427,7 @@ namespace Privifen.Vanguard.CustomGetSet
                 }
                 else if (oid.Length >= 25 && oid.Substring(0, 25) == "1.3.6.1.4.1.1206.4.2.3.10")
                 {// Disable OID and children
-                    TreeNode TN = this.FindTreeNodeByObjID("1.3.6.1.4.1.1206.4.2.3.10", mibTreeView.Nodes[0]);
+                    TreeNode TN = this.FindTreeNodeByObjID(MibResources.GraphicsOid, mibTreeView.Nodes[0]);
                     this.RecursivelyDisableChildren(TN);
                     return true;
                 }
@@ -643,7 +643,7 @@ namespace Privifen.Vanguard.CustomGetSet
             if (objectNode != null)
             {
                 // This comparison is ordinal and case-sensitive. A missing OID also reports false.
-                if (string.Compare(objectNode.ChildNodes[(int)MIB.Enabled].InnerText.ToString(), "Yes") == 0)
+                if (string.Compare(objectNode.ChildNodes[(int)MIB.Enabled].InnerText, "Yes") == 0)
                 {
                     objectStatus = true;
                 }
