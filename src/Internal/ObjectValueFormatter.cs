@@ -62,17 +62,17 @@ namespace Privifen.Vanguard.CustomGetSet.Internal
     /// <returns> A formatted string of the given value. </returns>
     public string Format(string objectName, string objectId, string objectDataType, string objectValue)
     {
-      string objectIndex = objectName;
+      string objectKey = objectName;
 
       int indexOfPeriod = objectName.IndexOf('.');
       if (indexOfPeriod > 0)
       {
-        objectIndex = objectName.Substring(0, indexOfPeriod);
+        objectKey = objectName.Substring(0, indexOfPeriod);
       }
 
-      if (_objectFormatters.ContainsKey(objectIndex))
+      if (_objectFormatters.ContainsKey(objectKey))
       {
-        Func<string, string> valueDelegate = _objectFormatters[objectIndex];
+        Func<string, string> valueDelegate = _objectFormatters[objectKey];
         return valueDelegate(objectValue);
       }
 
